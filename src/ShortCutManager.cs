@@ -633,6 +633,7 @@ namespace ShortCutsManager
                     }
                     //Require to refresh UI
                     LoadShortCuts(_sqlCeConnection);
+                    SetDeafultValue(_sqlCeConnection);
                 }
                 finally
                 {
@@ -662,6 +663,7 @@ namespace ShortCutsManager
                             DeleteShortCuts(_sqlCeConnection, Convert.ToInt32(dgw_ShortCuts.CurrentRow.Cells[3].Value));
                         //Require to refresh UI
                         LoadShortCuts(_sqlCeConnection);
+                        SetDeafultValue(_sqlCeConnection);
                     }
                     catch (Exception ex)
                     {
@@ -708,6 +710,7 @@ namespace ShortCutsManager
                 }
                 //Load DataGridView
                 LoadShortCuts(_sqlCeConnection);
+                SetDeafultValue(_sqlCeConnection);
             }
             catch (Exception ex)
             {
@@ -724,9 +727,10 @@ namespace ShortCutsManager
 
         private void rdb_onlyFolder_CheckedChanged(object sender, EventArgs e)
         {
-            // A row is kept when its path lacks "http" or its description lacks "www".
+            // A row is kept when its path lacks "http" and its description lacks "www": the
+            // complement of "Web only".
             string filterSearch = string.Format("[{0}] NOT LIKE '%{1}%'", "shcu_path", "http");
-            filterSearch += string.Format(" OR [{0}] NOT LIKE '%{1}%'", "shcu_description", "www");
+            filterSearch += string.Format(" AND [{0}] NOT LIKE '%{1}%'", "shcu_description", "www");
 
             var table = dgw_ShortCuts.DataSource as DataTable;
             if (table != null)

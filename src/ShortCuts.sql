@@ -36,5 +36,5 @@ CREATE TABLE t_shcu_ShortCuts (
     shcu_id INTEGER PRIMARY KEY AUTOINCREMENT,
     shcu_description TEXT,
     shcu_path TEXT NOT NULL,
-    shcu_order INTEGER
+    shcu_order INTEGER NOT NULL DEFAULT 0
 );

@@ -8,7 +8,6 @@ namespace ShortCutsManager
         [STAThread]
         static void Main()
         {
-            Application.EnableVisualStyles();
             Application.Run(new ShortCutManager());
         }
     }

@@ -50,10 +50,9 @@ namespace System.Data.SqlServerCe
             _inner = inner;
         }
 
-        public SqlCeParameter Add(SqlCeParameter parameter)
+        public void Add(SqlCeParameter parameter)
         {
             _inner.Add(parameter.Inner);
-            return parameter;
         }
 
         public void Clear()
@@ -68,7 +67,6 @@ namespace System.Data.SqlServerCe
         private static readonly Regex DeleteWithoutFrom = new Regex(@"^\s*DELETE\s+(?!FROM\b)", RegexOptions.IgnoreCase);
 
         internal readonly SqliteCommand Inner = new SqliteCommand();
-        private SqlCeConnection _connection;
 
         public SqlCeCommand()
         {
@@ -83,12 +81,7 @@ namespace System.Data.SqlServerCe
 
         public SqlCeConnection Connection
         {
-            get { return _connection; }
-            set
-            {
-                _connection = value;
-                Inner.Connection = value.Inner;
-            }
+            set { Inner.Connection = value.Inner; }
         }
 
         public string CommandText

@@ -86,7 +86,6 @@ namespace System.Data.SqlServerCe
 
         public string CommandText
         {
-            get { return Inner.CommandText; }
             set { Inner.CommandText = DeleteWithoutFrom.Replace(value, "DELETE FROM "); }
         }
 

@@ -42,11 +42,6 @@ namespace ShortCutsManager.Tests
             return File.ReadAllLines(_log);
         }
 
-        static ToolStripItem MenuItem(TestApp app, string menu, int index)
-        {
-            return ((ToolStripDropDownButton)app.ToolStripItem(menu)).DropDownItems[index];
-        }
-
         [Fact]
         public void OpenSendsWebAddressesToTheBrowserAndFoldersToExplorer()
         {
@@ -64,15 +59,15 @@ namespace ShortCutsManager.Tests
         {
             using (var app = new TestApp())
             {
-                MenuItem(app, "toolStripDropDownButtonOptions", 0).PerformClick();
+                app.Menu("toolStripDropDownButtonOptions").DropDownItems[0].PerformClick();
                 Assert.Equal(1L, app.Query("SELECT opti_Selected FROM t_opti_Options WHERE opti_Id=1").Rows[0][0]);
                 Assert.Equal(Application.ExecutablePath, Registry.CurrentUser.OpenSubKey(RunKey).GetValue("ShortCutsManager"));
-                Assert.NotNull(MenuItem(app, "toolStripDropDownButtonOptions", 0).Image);
+                Assert.NotNull(app.Menu("toolStripDropDownButtonOptions").DropDownItems[0].Image);
 
-                MenuItem(app, "toolStripDropDownButtonOptions", 0).PerformClick();
+                app.Menu("toolStripDropDownButtonOptions").DropDownItems[0].PerformClick();
                 Assert.Equal(0L, app.Query("SELECT opti_Selected FROM t_opti_Options WHERE opti_Id=1").Rows[0][0]);
                 Assert.Null(Registry.CurrentUser.OpenSubKey(RunKey).GetValue("ShortCutsManager"));
-                Assert.Null(MenuItem(app, "toolStripDropDownButtonOptions", 0).Image);
+                Assert.Null(app.Menu("toolStripDropDownButtonOptions").DropDownItems[0].Image);
             }
         }
 
@@ -81,7 +76,7 @@ namespace ShortCutsManager.Tests
         {
             using (var app = new TestApp())
             {
-                MenuItem(app, "toolStripDropDownButtonInfo", 0).PerformClick();
+                app.Menu("toolStripDropDownButtonInfo").DropDownItems[0].PerformClick();
                 Assert.Equal(new[] { "browser " + WebSite }, Opened(1));
             }
         }
@@ -93,7 +88,7 @@ namespace ShortCutsManager.Tests
             string ownVersion = typeof(ShortCutManager).Assembly.GetName().Version.ToString();
             using (var app = new TestApp())
             {
-                var check = MenuItem(app, "toolStripDropDownButtonInfo", 1);
+                var check = app.Menu("toolStripDropDownButtonInfo").DropDownItems[1];
                 using (VersioningService.Open("99.0.0.0", address))
                     Assert.Equal("A new version is available.", TestApp.AnswerMessage(check.PerformClick));
                 Assert.Equal(new[] { "browser " + WebSite }, Opened(1));

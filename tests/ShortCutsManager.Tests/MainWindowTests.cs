@@ -15,11 +15,11 @@ namespace ShortCutsManager.Tests
                 Assert.Equal("All", app.Find<RadioButton>("rdb_all").Text);
                 Assert.Equal("Free search", app.Find<Label>("lbl_freeSearch").Text);
                 Assert.Equal("Add a shortcut", app.ToolStripItem("btn_addShortCut").Text);
-                var language = (ToolStripDropDownButton)app.ToolStripItem("toolStripDropDownButtonLanguage");
+                var language = app.Menu("toolStripDropDownButtonLanguage");
                 Assert.Equal(new[] { "English", "French" }, language.DropDownItems.Cast<ToolStripItem>().Select(i => i.Text));
-                var options = (ToolStripDropDownButton)app.ToolStripItem("toolStripDropDownButtonOptions");
+                var options = app.Menu("toolStripDropDownButtonOptions");
                 Assert.Equal("Start with Windows", options.DropDownItems[0].Text);
-                var info = (ToolStripDropDownButton)app.ToolStripItem("toolStripDropDownButtonInfo");
+                var info = app.Menu("toolStripDropDownButtonInfo");
                 Assert.Equal(new[] { "Web site", "Check for update" }, info.DropDownItems.Cast<ToolStripItem>().Select(i => i.Text));
 
                 var grid = app.Grid;
@@ -66,7 +66,7 @@ namespace ShortCutsManager.Tests
         {
             using (var app = new TestApp("Home", "/root"))
             {
-                var language = (ToolStripDropDownButton)app.ToolStripItem("toolStripDropDownButtonLanguage");
+                var language = app.Menu("toolStripDropDownButtonLanguage");
                 language.DropDownItems.Cast<ToolStripItem>().Single(i => i.Text == "French").PerformClick();
 
                 Assert.Equal("Tous", app.Find<RadioButton>("rdb_all").Text);

@@ -48,6 +48,11 @@ namespace ShortCutsManager.Tests
             return Find<ToolStrip>("toolStripMenu").Items[name];
         }
 
+        public ToolStripDropDownButton Menu(string name)
+        {
+            return (ToolStripDropDownButton)ToolStripItem(name);
+        }
+
         /// <summary>The descriptions of the rows that the grid shows, in order.</summary>
         public string[] Descriptions()
         {

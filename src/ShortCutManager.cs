@@ -594,6 +594,9 @@ namespace ShortCutsManager
 
         private void dgw_ShortCuts_CellClick(object sender, DataGridViewCellEventArgs e)
         {
+            // A click on a column header comes with row index -1 and stands for no row.
+            if (e.RowIndex < 0)
+                return;
 
             if (e.ColumnIndex == 0)
             {

@@ -77,6 +77,10 @@ namespace ShortCutsManager.Tests
                 Assert.Equal("Do you really want to delete this shortcut?", question);
                 Assert.Equal(new[] { "Docs", "Home" }, app.Descriptions());
 
+                // A click on the Delete header, with "Docs" still the current row, deletes nothing.
+                Assert.Null(TestApp.AnswerMessage(() => app.ClickHeader(2)));
+                Assert.Equal(new[] { "Docs", "Home" }, app.Descriptions());
+
                 TestApp.AnswerMessage(() => app.ClickCell("Docs", 2));
                 Assert.Equal(new[] { "Home" }, app.Descriptions());
                 Assert.Equal("Order", app.Grid.Columns[6].HeaderText);

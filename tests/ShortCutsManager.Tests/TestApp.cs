@@ -68,6 +68,16 @@ namespace ShortCutsManager.Tests
                 .Invoke(Grid, new object[] { new DataGridViewCellEventArgs(column, row.Index) });
         }
 
+        /// <summary>
+        /// Clicks the header of that column as .NET raises it: CellClick with row index -1, handed
+        /// to the window's handler, since Mono's grid raises none for a header.
+        /// </summary>
+        public void ClickHeader(int column)
+        {
+            typeof(ShortCutManager).GetMethod("dgw_ShortCuts_CellClick", BindingFlags.Instance | BindingFlags.NonPublic)
+                .Invoke(Form, new object[] { Grid, new DataGridViewCellEventArgs(column, -1) });
+        }
+
         public DataTable Query(string sql, params object[] nameValuePairs)
         {
             var connection = new SqlCeConnection("Data Source=" + Path.Combine(_directory, "ShortCuts.sdf"));

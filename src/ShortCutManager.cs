@@ -294,15 +294,25 @@ namespace ShortCutsManager
                     // point to its own service.
                     var endPoint = new EndpointAddress(_resourceManagerLanguage.GetString("webserviceEndPoint", _cultureInfo));
                     var client = new VersioningClient(binding, endPoint);
-                    string result = client.GetSoftWareVersion();
-                    if (Assembly.GetExecutingAssembly().GetName().Version.ToString() != result)
+                    try
                     {
-                        MessageBox.Show(_resourceManagerLanguage.GetString("updateAvailable", _cultureInfo));
-                        CommonUtility.OpenSupportSite(_resourceManagerLanguage.GetString("websiteUrl", _cultureInfo));
+                        string result = client.GetSoftWareVersion();
+                        client.Close();
+                        if (Assembly.GetExecutingAssembly().GetName().Version.ToString() != result)
+                        {
+                            MessageBox.Show(_resourceManagerLanguage.GetString("updateAvailable", _cultureInfo));
+                            CommonUtility.OpenSupportSite(_resourceManagerLanguage.GetString("websiteUrl", _cultureInfo));
+                        }
+                        else
+                        {
+                            MessageBox.Show(_resourceManagerLanguage.GetString("NoUpdate", _cultureInfo));
+                        }
                     }
-                    else
+                    catch (Exception ex)
                     {
-                        MessageBox.Show(_resourceManagerLanguage.GetString("NoUpdate", _cultureInfo));
+                        // A service that cannot be reached leaves the channel faulted.
+                        client.Abort();
+                        MessageBox.Show(_resourceManagerLanguage.GetString("labelError", _cultureInfo) + ex.Message);
                     }
                     break;
                 case 3:

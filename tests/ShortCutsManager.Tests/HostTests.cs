@@ -89,6 +89,8 @@ namespace ShortCutsManager.Tests
             using (var app = new TestApp())
             {
                 var check = app.Menu("toolStripDropDownButtonInfo").DropDownItems[1];
+                Assert.StartsWith("Error: ", TestApp.AnswerMessage(check.PerformClick));
+
                 using (VersioningService.Open("99.0.0.0", address))
                     Assert.Equal("A new version is available.", TestApp.AnswerMessage(check.PerformClick));
                 Assert.Equal(new[] { "browser " + WebSite }, Opened(1));

@@ -51,6 +51,7 @@ namespace ShortCutsManager
                     StartInfo = {FileName = defaultBrowser, Arguments = url}
                 };
                 p.Start();
+                p.Dispose();
                 return true;
             }
             return false;

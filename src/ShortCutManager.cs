@@ -574,6 +574,7 @@ namespace ShortCutsManager
         {
             var addShortCut = new AddShortCut();
             addShortCut.ShowDialog();
+            addShortCut.Dispose();
 
             try
             {
@@ -636,6 +637,7 @@ namespace ShortCutsManager
                     // Cell 3 is the hidden shcu_id.
                     var addShortCut = new AddShortCut(Convert.ToInt32(dgw_ShortCuts.CurrentRow.Cells[3].Value));
                     addShortCut.ShowDialog();
+                    addShortCut.Dispose();
                 }
                 try
                 {

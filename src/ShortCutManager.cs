@@ -329,26 +329,26 @@ namespace ShortCutsManager
         /// <param name="sqlCeConnection"></param>
         protected void SetDeafultValue(SqlCeConnection sqlCeConnection)
         {
-            rdb_all.Text = _resourceManagerLanguage.GetString("rdb_all", _cultureInfo); ;
-            rdb_onlyFolder.Text = _resourceManagerLanguage.GetString("rdb_onlyFolder", _cultureInfo); ;
-            rdb_onlyWeb.Text = _resourceManagerLanguage.GetString("rdb_onlyWeb", _cultureInfo); ;
-            lbl_freeSearch.Text = _resourceManagerLanguage.GetString("lbl_freeSearch", _cultureInfo); ;
+            rdb_all.Text = _resourceManagerLanguage.GetString("rdb_all", _cultureInfo);
+            rdb_onlyFolder.Text = _resourceManagerLanguage.GetString("rdb_onlyFolder", _cultureInfo);
+            rdb_onlyWeb.Text = _resourceManagerLanguage.GetString("rdb_onlyWeb", _cultureInfo);
+            lbl_freeSearch.Text = _resourceManagerLanguage.GetString("lbl_freeSearch", _cultureInfo);
             // Columns 0 to 2 are the designer's image columns, and the bound columns follow in
             // SELECT order: 3 is shcu_id, 4 shcu_description, 5 shcu_path, 6 shcu_order. Changing
             // the query or the designer columns shifts these indexes here and in the click
             // handlers.
-            dgw_ShortCuts.Columns[0].HeaderText = _resourceManagerLanguage.GetString("gwColumnOpen", _cultureInfo); ;
-            dgw_ShortCuts.Columns[1].HeaderText = _resourceManagerLanguage.GetString("gwColumnEdit", _cultureInfo); ;
-            dgw_ShortCuts.Columns[2].HeaderText = _resourceManagerLanguage.GetString("gwColumnDelete", _cultureInfo); ;
+            dgw_ShortCuts.Columns[0].HeaderText = _resourceManagerLanguage.GetString("gwColumnOpen", _cultureInfo);
+            dgw_ShortCuts.Columns[1].HeaderText = _resourceManagerLanguage.GetString("gwColumnEdit", _cultureInfo);
+            dgw_ShortCuts.Columns[2].HeaderText = _resourceManagerLanguage.GetString("gwColumnDelete", _cultureInfo);
             // Bound columns exist only after a table has been bound, which LoadShortCuts does only
             // when rows came back; this check keeps indexes 3 to 6 from being read on an empty
             // grid.
             if (dgw_ShortCuts.RowCount > 0)
             {
                 dgw_ShortCuts.Columns[3].Visible = false;
-                dgw_ShortCuts.Columns[4].HeaderText = _resourceManagerLanguage.GetString("gwColumnDesciption", _cultureInfo); ;
-                dgw_ShortCuts.Columns[5].HeaderText = _resourceManagerLanguage.GetString("gwColumnPath", _cultureInfo); ;
-                dgw_ShortCuts.Columns[6].HeaderText = _resourceManagerLanguage.GetString("gwColumnOrder", _cultureInfo); ;
+                dgw_ShortCuts.Columns[4].HeaderText = _resourceManagerLanguage.GetString("gwColumnDesciption", _cultureInfo);
+                dgw_ShortCuts.Columns[5].HeaderText = _resourceManagerLanguage.GetString("gwColumnPath", _cultureInfo);
+                dgw_ShortCuts.Columns[6].HeaderText = _resourceManagerLanguage.GetString("gwColumnOrder", _cultureInfo);
             }
         }
 

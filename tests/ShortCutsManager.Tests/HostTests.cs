@@ -12,7 +12,7 @@ using Xunit;
 namespace ShortCutsManager.Tests
 {
     /// <summary>
-    /// The jobs that reach the hosts around the program, with the stand-ins of stubs/ set up as
+    /// What the program hands to the hosts around it, with the stand-ins of stubs/ set up as
     /// stubs/start.sh sets them up.
     /// </summary>
     public class HostTests : IDisposable
